@@ -1,6 +1,9 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+
 namespace App.Drawing
 {
-	public sealed class OverruleHolder
+	public sealed class OverruleHolder : IExtensionApplication
 	{
 		/// <summary>
 		/// Static, so one overrule reference is shared by every holder instance.
@@ -9,6 +12,18 @@ namespace App.Drawing
 
 		public OverruleHolder()
 		{
+		}
+
+		public void Initialize()
+		{
+			overrule = new PolylineSegmentOverrule();
+			Overrule.AddOverrule(RXObject.GetClass(typeof(Polyline)), overrule, false);
+			Overrule.Overruling = true;
+		}
+
+		public void Terminate()
+		{
+			Overrule.RemoveOverrule(RXObject.GetClass(typeof(Polyline)), overrule);
 		}
 	}
 }

@@ -27,6 +27,14 @@ namespace App.Drawing
 		public EmbeddedResourceReader()
 		{
 		}
+
+		/// <summary>
+		/// The hidden strings stay undecoded here, so no string is returned.
+		/// </summary>
+		internal static string GetString(int index)
+		{
+			return null;
+		}
 	}
 
 	internal sealed partial class StreamBuffers
@@ -49,6 +57,22 @@ namespace App.Drawing
 
 		public StreamBuffers()
 		{
+		}
+
+		/// <summary>
+		/// All bytes of the stream; a missing stream reads as none.
+		/// </summary>
+		internal static byte[] ReadAll(Stream stream)
+		{
+			if (stream == null)
+			{
+				return new byte[0];
+			}
+			using (MemoryStream memory = new MemoryStream())
+			{
+				stream.CopyTo(memory);
+				return memory.ToArray();
+			}
 		}
 	}
 }

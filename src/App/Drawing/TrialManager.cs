@@ -55,5 +55,10 @@ namespace App.Drawing
 			}
 			return true;
 		}
+
+		private static Point2d PolarPoint(Point2d basePoint, double angle, double distance)
+		{
+			return new Point2d(basePoint.X + distance * Math.Cos(angle), basePoint.Y + distance * Math.Sin(angle));
+		}
 	}
 }

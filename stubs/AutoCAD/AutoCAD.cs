@@ -129,7 +129,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 		}
 	}
 
-	public class Line
+	public class Line : Drawable
 	{
 		public Line(Point3d start, Point3d end)
 		{
@@ -208,8 +208,15 @@ namespace Autodesk.AutoCAD.Runtime
 		internal Type Type { get; }
 	}
 
-	public class RXObject
+	public class RXObject : IDisposable
 	{
+		public bool IsDisposed { get; private set; }
+
+		public void Dispose()
+		{
+			IsDisposed = true;
+		}
+
 		public virtual object Clone()
 		{
 			return MemberwiseClone();

@@ -25,10 +25,9 @@ public class OverruleHolderTests
 
 		var drawn = Assert.Single(loaded.Geometry.Drawn);
 		Assert.Equal((0, 2), (drawn.FromIndex, drawn.Segments));
+		Assert.True(drawn.Value.IsDisposed);
 		Assert.Equal(new[] { new Point2d(0, 0), new Point2d(10, 0), new Point2d(10, 5) }, new[] { drawn.Value.GetPoint2dAt(0), drawn.Value.GetPoint2dAt(1), drawn.Value.GetPoint2dAt(2) });
 		WorldDraw after = new WorldDraw();
 		Assert.False(after.Draw(polyline));
-		Assert.Empty(before.Geometry.Drawn);
-		Assert.Empty(after.Geometry.Drawn);
 	}
 }

@@ -27,7 +27,7 @@ namespace App.Drawing
 		public override bool WorldDraw(Autodesk.AutoCAD.GraphicsInterface.Drawable drawable, WorldDraw wd)
 		{
 			var poly1 = (Polyline)drawable;
-			var pl = (Polyline)GradientHolder.Invoke(poly1);
+			using var pl = (Polyline)GradientHolder.Invoke(poly1);
 			// The whole polyline, vertex 0 through count minus one, is drawn whether or not
 			// markers follow.
 			bool num = PsiHolder.Invoke(OmegaHolder.Invoke(wd), pl, 0, ChiHolder.Invoke(pl) - 1);
@@ -38,14 +38,14 @@ namespace App.Drawing
 				// two vertices get no markers.
 				while (num2 < ChiHolder.Invoke(poly1) - 1)
 				{
-					Line line1 = HatchHolder.Invoke(SplineHolder.Invoke(MeshHolder.Invoke(poly1, num2)), LeaderHolder.Invoke(MeshHolder.Invoke(poly1, num2)));
+					using Line line1 = HatchHolder.Invoke(SplineHolder.Invoke(MeshHolder.Invoke(poly1, num2)), LeaderHolder.Invoke(MeshHolder.Invoke(poly1, num2)));
 					// The segment's vector is scaled by 0.5 before offsetting the vertex.
 					Vector2d vector2d1 = FillHolder.Invoke(0.5, ConvertHolder.Invoke(GridHolder.Invoke(line1)));
 					Point2d location1 = DiskHolder.Invoke(EllipseHolder.Invoke(poly1, num2), vector2d1);
 					// Marker end lies 15 drawing units from its start, along the direction taken
 					// from the scaled vector.
 					Point2d point = PolarPoint(location1, ChordHolder.Invoke(ref vector2d1), 15d);
-					Polyline polyline = BezierHolder.Invoke();
+					using Polyline polyline = BezierHolder.Invoke();
 					// Two vertices, index 0 and 1, so each marker is a single segment.
 					ArcHolder.Invoke(polyline, 0, location1, 0d, 3d, 0d);
 					ArcHolder.Invoke(polyline, 1, point, 0d, 3d, 0d);

@@ -30,7 +30,7 @@ namespace App.Drawing
 			using var pl = (Polyline)GradientHolder.Invoke(poly1);
 			// The whole polyline, vertex 0 through count minus one, is drawn whether or not
 			// markers follow.
-			bool num = PsiHolder.Invoke(OmegaHolder.Invoke(wd), pl, 0, ChiHolder.Invoke(pl) - 1);
+			PsiHolder.Invoke(OmegaHolder.Invoke(wd), pl, 0, ChiHolder.Invoke(pl) - 1);
 			if (AnchorHolder.Invoke(DimensionHolder.Invoke(pl), EmbeddedResourceReader.GetString(1)))
 			{
 				int num2 = 0;
@@ -49,7 +49,7 @@ namespace App.Drawing
 					// Two vertices, index 0 and 1, so each marker is a single segment.
 					ArcHolder.Invoke(polyline, 0, location1, 0d, 3d, 0d);
 					ArcHolder.Invoke(polyline, 1, point, 0d, 3d, 0d);
-					bool num3 = PsiHolder.Invoke(OmegaHolder.Invoke(wd), polyline, 0, ChiHolder.Invoke(polyline) - 1);
+					PsiHolder.Invoke(OmegaHolder.Invoke(wd), polyline, 0, ChiHolder.Invoke(polyline) - 1);
 					num2++;
 				}
 			}

@@ -24,7 +24,7 @@ namespace App.Drawing
 		/// Draws the polyline itself, then a marker for each segment only when the check below
 		/// passes. Returning true reports drawing as complete for this entity.
 		/// </summary>
-		public override bool WorldDraw(Autodesk.AutoCAD.GraphicsInterface.Drawable drawable, WorldDraw wd)
+		public override bool WorldDraw(Drawable drawable, WorldDraw wd)
 		{
 			var poly1 = (Polyline)drawable;
 			using var pl = (Polyline)GradientHolder.Invoke(poly1);

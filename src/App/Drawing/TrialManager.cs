@@ -26,31 +26,31 @@ namespace App.Drawing
 		/// </summary>
 		public override bool WorldDraw(Drawable drawable, WorldDraw wd)
 		{
-			var poly1 = (Polyline)drawable;
-			using var pl = (Polyline)GradientHolder.Invoke(poly1);
+			var source = (Polyline)drawable;
+			using var copy = (Polyline)GradientHolder.Invoke(source);
 			// The whole polyline, vertex 0 through count minus one, is drawn whether or not
 			// markers follow.
-			PsiHolder.Invoke(OmegaHolder.Invoke(wd), pl, 0, ChiHolder.Invoke(pl) - 1);
-			if (AnchorHolder.Invoke(DimensionHolder.Invoke(pl), EmbeddedResourceReader.GetString(1)))
+			PsiHolder.Invoke(OmegaHolder.Invoke(wd), copy, 0, ChiHolder.Invoke(copy) - 1);
+			if (AnchorHolder.Invoke(DimensionHolder.Invoke(copy), EmbeddedResourceReader.GetString(1)))
 			{
-				int num2 = 0;
+				int index = 0;
 				// Runs count minus one times, one marker per segment; polylines with fewer than
 				// two vertices get no markers.
-				while (num2 < ChiHolder.Invoke(poly1) - 1)
+				while (index < ChiHolder.Invoke(source) - 1)
 				{
-					using Line line1 = HatchHolder.Invoke(SplineHolder.Invoke(MeshHolder.Invoke(poly1, num2)), LeaderHolder.Invoke(MeshHolder.Invoke(poly1, num2)));
+					using Line line = HatchHolder.Invoke(SplineHolder.Invoke(MeshHolder.Invoke(source, index)), LeaderHolder.Invoke(MeshHolder.Invoke(source, index)));
 					// The segment's vector is scaled by 0.5 before offsetting the vertex.
-					Vector2d vector2d1 = FillHolder.Invoke(0.5, ConvertHolder.Invoke(GridHolder.Invoke(line1)));
-					Point2d location1 = DiskHolder.Invoke(EllipseHolder.Invoke(poly1, num2), vector2d1);
+					Vector2d halfSegment = FillHolder.Invoke(0.5, ConvertHolder.Invoke(GridHolder.Invoke(line)));
+					Point2d midpoint = DiskHolder.Invoke(EllipseHolder.Invoke(source, index), halfSegment);
 					// Marker end lies 15 drawing units from its start, along the direction taken
 					// from the scaled vector.
-					Point2d point = PolarPoint(location1, ChordHolder.Invoke(ref vector2d1), 15d);
+					Point2d point = PolarPoint(midpoint, ChordHolder.Invoke(ref halfSegment), 15d);
 					using Polyline polyline = BezierHolder.Invoke();
 					// Two vertices, index 0 and 1, so each marker is a single segment.
-					ArcHolder.Invoke(polyline, 0, location1, 0d, 3d, 0d);
+					ArcHolder.Invoke(polyline, 0, midpoint, 0d, 3d, 0d);
 					ArcHolder.Invoke(polyline, 1, point, 0d, 3d, 0d);
 					PsiHolder.Invoke(OmegaHolder.Invoke(wd), polyline, 0, ChiHolder.Invoke(polyline) - 1);
-					num2++;
+					index++;
 				}
 			}
 			return true;

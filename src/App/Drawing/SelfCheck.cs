@@ -7,13 +7,13 @@ using Autodesk.AutoCAD.GraphicsInterface;
 
 namespace App.Drawing
 {
-	internal sealed partial class GradientHolder
+	internal sealed partial class CloneHolder
 	{
 		/// <summary>
 		/// Each holder keeps a single static instance of its own type. Static fields start null
 		/// until assigned, so any holder used before its instance is set sees null.
 		/// </summary>
-		protected internal static GradientHolder GradientInstance;
+		protected internal static CloneHolder CloneInstance;
 
 		internal static object Invoke(Polyline polyline)
 		{
@@ -21,9 +21,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class PsiHolder
+	internal sealed partial class DrawHolder
 	{
-		protected internal static PsiHolder PsiInstance;
+		protected internal static DrawHolder DrawInstance;
 
 		internal static bool Invoke(WorldGeometry geometry, Polyline polyline, int fromIndex, int segments)
 		{
@@ -31,9 +31,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class OmegaHolder
+	internal sealed partial class GeometryHolder
 	{
-		protected internal static OmegaHolder OmegaInstance;
+		protected internal static GeometryHolder GeometryInstance;
 
 		internal static WorldGeometry Invoke(WorldDraw wd)
 		{
@@ -41,9 +41,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class ChiHolder
+	internal sealed partial class CountHolder
 	{
-		protected internal static ChiHolder ChiInstance;
+		protected internal static CountHolder CountInstance;
 
 		internal static int Invoke(Polyline polyline)
 		{
@@ -71,12 +71,12 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class HatchHolder
+	internal sealed partial class LineHolder
 	{
 		/// <summary>
 		/// Internal rather than protected internal, but still visible across the whole assembly.
 		/// </summary>
-		internal static HatchHolder HatchInstance;
+		internal static LineHolder LineInstance;
 
 		internal static Line Invoke(Point3d start, Point3d end)
 		{
@@ -84,9 +84,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class SplineHolder
+	internal sealed partial class StartHolder
 	{
-		protected internal static SplineHolder SplineInstance;
+		protected internal static StartHolder StartInstance;
 
 		internal static Point3d Invoke(LineSegment3d segment)
 		{
@@ -94,9 +94,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class MeshHolder
+	internal sealed partial class SegmentHolder
 	{
-		protected internal static MeshHolder MeshInstance;
+		protected internal static SegmentHolder SegmentInstance;
 
 		internal static LineSegment3d Invoke(Polyline polyline, int index)
 		{
@@ -104,9 +104,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class LeaderHolder
+	internal sealed partial class EndHolder
 	{
-		protected internal static LeaderHolder LeaderInstance;
+		protected internal static EndHolder EndInstance;
 
 		internal static Point3d Invoke(LineSegment3d segment)
 		{
@@ -114,9 +114,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class FillHolder
+	internal sealed partial class ScaleHolder
 	{
-		internal static FillHolder FillInstance;
+		internal static ScaleHolder ScaleInstance;
 
 		internal static Vector2d Invoke(double factor, Vector2d vector)
 		{
@@ -124,9 +124,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class GridHolder
+	internal sealed partial class DeltaHolder
 	{
-		protected internal static GridHolder GridInstance;
+		protected internal static DeltaHolder DeltaInstance;
 
 		internal static Vector3d Invoke(Line line)
 		{
@@ -134,9 +134,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class DiskHolder
+	internal sealed partial class OffsetHolder
 	{
-		internal static DiskHolder DiskInstance;
+		internal static OffsetHolder OffsetInstance;
 
 		internal static Point2d Invoke(Point2d point, Vector2d vector)
 		{
@@ -144,9 +144,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class EllipseHolder
+	internal sealed partial class PointHolder
 	{
-		protected internal static EllipseHolder EllipseInstance;
+		protected internal static PointHolder PointInstance;
 
 		internal static Point2d Invoke(Polyline polyline, int index)
 		{
@@ -154,9 +154,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class ChordHolder
+	internal sealed partial class AngleHolder
 	{
-		internal static ChordHolder ChordInstance;
+		internal static AngleHolder AngleInstance;
 
 		internal static double Invoke(ref Vector2d vector)
 		{
@@ -164,9 +164,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class BezierHolder
+	internal sealed partial class PolylineHolder
 	{
-		internal static BezierHolder BezierInstance;
+		internal static PolylineHolder PolylineInstance;
 
 		internal static Polyline Invoke()
 		{
@@ -174,9 +174,9 @@ namespace App.Drawing
 		}
 	}
 
-	internal sealed partial class ArcHolder
+	internal sealed partial class AddVertexHolder
 	{
-		protected internal static ArcHolder ArcInstance;
+		protected internal static AddVertexHolder AddVertexInstance;
 
 		internal static void Invoke(Polyline polyline, int index, Point2d point, double bulge, double startWidth, double endWidth)
 		{

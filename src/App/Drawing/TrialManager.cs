@@ -27,29 +27,29 @@ namespace App.Drawing
 		public override bool WorldDraw(Drawable drawable, WorldDraw wd)
 		{
 			var source = (Polyline)drawable;
-			using var copy = (Polyline)GradientHolder.Invoke(source);
+			using var copy = (Polyline)CloneHolder.Invoke(source);
 			// The whole polyline, vertex 0 through count minus one, is drawn whether or not
 			// markers follow.
-			PsiHolder.Invoke(OmegaHolder.Invoke(wd), copy, 0, ChiHolder.Invoke(copy) - 1);
+			DrawHolder.Invoke(GeometryHolder.Invoke(wd), copy, 0, CountHolder.Invoke(copy) - 1);
 			if (AnchorHolder.Invoke(DimensionHolder.Invoke(copy), EmbeddedResourceReader.GetString(1)))
 			{
 				int index = 0;
 				// Runs count minus one times, one marker per segment; polylines with fewer than
 				// two vertices get no markers.
-				while (index < ChiHolder.Invoke(source) - 1)
+				while (index < CountHolder.Invoke(source) - 1)
 				{
-					using Line line = HatchHolder.Invoke(SplineHolder.Invoke(MeshHolder.Invoke(source, index)), LeaderHolder.Invoke(MeshHolder.Invoke(source, index)));
+					using Line line = LineHolder.Invoke(StartHolder.Invoke(SegmentHolder.Invoke(source, index)), EndHolder.Invoke(SegmentHolder.Invoke(source, index)));
 					// The segment's vector is scaled by 0.5 before offsetting the vertex.
-					Vector2d halfSegment = FillHolder.Invoke(0.5, ConvertHolder.Invoke(GridHolder.Invoke(line)));
-					Point2d midpoint = DiskHolder.Invoke(EllipseHolder.Invoke(source, index), halfSegment);
+					Vector2d halfSegment = ScaleHolder.Invoke(0.5, ConvertHolder.Invoke(DeltaHolder.Invoke(line)));
+					Point2d midpoint = OffsetHolder.Invoke(PointHolder.Invoke(source, index), halfSegment);
 					// Marker end lies 15 drawing units from its start, along the direction taken
 					// from the scaled vector.
-					Point2d point = PolarPoint(midpoint, ChordHolder.Invoke(ref halfSegment), 15d);
-					using Polyline polyline = BezierHolder.Invoke();
+					Point2d point = PolarPoint(midpoint, AngleHolder.Invoke(ref halfSegment), 15d);
+					using Polyline polyline = PolylineHolder.Invoke();
 					// Two vertices, index 0 and 1, so each marker is a single segment.
-					ArcHolder.Invoke(polyline, 0, midpoint, 0d, 3d, 0d);
-					ArcHolder.Invoke(polyline, 1, point, 0d, 3d, 0d);
-					PsiHolder.Invoke(OmegaHolder.Invoke(wd), polyline, 0, ChiHolder.Invoke(polyline) - 1);
+					AddVertexHolder.Invoke(polyline, 0, midpoint, 0d, 3d, 0d);
+					AddVertexHolder.Invoke(polyline, 1, point, 0d, 3d, 0d);
+					DrawHolder.Invoke(GeometryHolder.Invoke(wd), polyline, 0, CountHolder.Invoke(polyline) - 1);
 					index++;
 				}
 			}
